@@ -34,7 +34,7 @@ namespace TattooWELRETROEntity.Tests
             using (var db = Open())
             {
                 estimate = db.SalesEstimateHeader.Single(e => e.SalesEstimateNo == "R2-SE");
-                Assert.Equal("R2-SO-A", estimate.SalesOrderHeader.SalesOrderNo);
+                Assert.Equal(("R2-SO-A", estimate.SalesOrder_ID), (estimate.SalesOrderHeader.SalesOrderNo, (int?)estimate.SalesOrderHeader.SalesOrder_ID));
                 Assert.Same(estimate, estimate.SalesOrderHeader.SalesEstimateHeader.Single());
                 Assert.Null(estimate.SalesOrderHeader.SalesEstimateHeader1);
                 Assert.Equal("R2-SO-B", estimate.SalesOrderHeader1.Single().SalesOrderNo);
@@ -54,16 +54,18 @@ namespace TattooWELRETROEntity.Tests
             using (var db = Open())
             {
                 var numbers = db.NoSeriesSelection.Single(s => s.NoSeries.NoSeries1 == "CUST");
-                Assert.Equal(new[] { "CUST", "VEND", "EST", "ORD", "PUR" },
-                    new[] { numbers.NoSeries, numbers.NoSeries1, numbers.NoSeries2, numbers.NoSeries3, numbers.NoSeries4 }.Select(s => s.NoSeries1));
-                Assert.Equal(numbers.PurchaseOrderNoSeries_ID, numbers.NoSeries4.NoSeries_ID);
+                var series = new[] { numbers.NoSeries, numbers.NoSeries1, numbers.NoSeries2, numbers.NoSeries3, numbers.NoSeries4 };
+                Assert.Equal(new[] { "CUST", "VEND", "EST", "ORD", "PUR" }, series.Select(s => s.NoSeries1));
+                Assert.Equal(new[] { numbers.CustomerNoSeries_ID, numbers.VendorNoSeries_ID, numbers.SalesEstimateNoSeries_ID, numbers.SalesOrderNoSeries_ID,
+                    numbers.PurchaseOrderNoSeries_ID }, series.Select(s => (int?)s.NoSeries_ID));
                 Assert.All(new[] { numbers.NoSeries.NoSeriesSelection, numbers.NoSeries1.NoSeriesSelection1, numbers.NoSeries2.NoSeriesSelection2,
                     numbers.NoSeries3.NoSeriesSelection3, numbers.NoSeries4.NoSeriesSelection4 }, selections => Assert.Same(numbers, selections.Single()));
                 Assert.Empty(numbers.NoSeries4.NoSeriesSelection);
 
                 var servers = db.SMTPSelection.Single(s => s.SMTP.SMTPCode == "R3-EST");
-                Assert.Equal(new[] { "R3-EST", "R3-ORD", "R3-PUR" }, new[] { servers.SMTP, servers.SMTP1, servers.SMTP2 }.Select(s => s.SMTPCode));
-                Assert.Equal(servers.PurchaseOrderSMTP_ID, servers.SMTP2.SMTP_ID);
+                var smtp = new[] { servers.SMTP, servers.SMTP1, servers.SMTP2 };
+                Assert.Equal(new[] { "R3-EST", "R3-ORD", "R3-PUR" }, smtp.Select(s => s.SMTPCode));
+                Assert.Equal(new[] { servers.SalesEstimateSMTP_ID, servers.SalesOrderSMTP_ID, servers.PurchaseOrderSMTP_ID }, smtp.Select(s => (int?)s.SMTP_ID));
                 Assert.All(new[] { servers.SMTP.SMTPSelection, servers.SMTP1.SMTPSelection1, servers.SMTP2.SMTPSelection2 },
                     selections => Assert.Same(servers, selections.Single()));
             }
