@@ -27,8 +27,10 @@ namespace TattooWELRETROEntity.Tests
                 Assert.Empty(db.User.Where(user => user.UserID == "nobody"));
             }
             // A connection string that names no model would build one by Code First: the context refuses.
-            var plain = new DbContextInfo(typeof(TattooWELRETROEntities), new ConnectionStringSettingsCollection
-                { new ConnectionStringSettings("TattooWELRETROEntities", "Data Source=plain.db", "System.Data.SqlClient") });
+            var config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            config.ConnectionStrings.ConnectionStrings["TattooWELRETROEntities"].ConnectionString = "Data Source=plain.db";
+            config.ConnectionStrings.ConnectionStrings["TattooWELRETROEntities"].ProviderName = "System.Data.SqlClient";
+            var plain = new DbContextInfo(typeof(TattooWELRETROEntities), config);
             using (var context = plain.CreateInstance())
                 Assert.Throws<UnintentionalCodeFirstException>(() => context.Set<User>().Count());
         }
