@@ -45,7 +45,7 @@ namespace SqlServerStandIn
 
         public override void ScalarExecuting(DbCommand command, DbCommandInterceptionContext<object> interceptionContext) => Prepare(command);
 
-        public override void ReaderExecuting(DbCommand command, DbCommandInterceptionContext<System.Data.Common.DbDataReader> interceptionContext) => Prepare(command);
+        public override void ReaderExecuting(DbCommand command, DbCommandInterceptionContext<DbDataReader> interceptionContext) => Prepare(command);
 
         public override void ReaderExecuted(DbCommand command, DbCommandInterceptionContext<DbDataReader> interceptionContext)
         {
