@@ -24,7 +24,11 @@ namespace TattooWELRETROEntity.Tests
             return true;
         });
 
-        public static TattooWELRETROEntities Open() => Created.Value ? new TattooWELRETROEntities() : null;
+        public static TattooWELRETROEntities Open()
+        {
+            _ = Created.Value;
+            return new TattooWELRETROEntities();
+        }
 
         public static void Save(params object[] entities)
         {
