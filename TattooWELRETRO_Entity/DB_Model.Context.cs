@@ -7,11 +7,11 @@ namespace TattooWELRETRO_Entity
     
     public class TattooWELRETROEntities : DbContext
     {
-        static void BaseDomainContext()
+        static void ReferenceSqlProviderServices()
         {
            // Referring to SqlProviderServices keeps a compile-time dependency on
            // EntityFramework.SqlServer, so the provider assembly is referenced by this project.
-           var instance = System.Data.Entity.SqlServer.SqlProviderServices.Instance;
+           _ = System.Data.Entity.SqlServer.SqlProviderServices.Instance;
         }
         /// <summary>
         /// The "name=" form requires a connection string with this exact name in the application's
