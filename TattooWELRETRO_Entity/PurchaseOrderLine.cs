@@ -11,7 +11,7 @@ namespace TattooWELRETRO_Entity
         public int PurchaseOrder_ID { get; set; }
         public int PurchaseOrderLineNo { get; set; }
         /// <summary>
-        /// No LineTypeNo_ID property is shown alongside the Item navigation.
+        /// The key of the Item navigation: the item on this line.
         /// </summary>
         public Nullable<int> LineTypeNo_ID { get; set; }
         public string LineTypeDescription { get; set; }
